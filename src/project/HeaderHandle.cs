@@ -36,6 +36,7 @@ namespace HelloWorldApplication
         }
         public void BeforeRequest(RequestEntry request)
         {
+            Mutipagepost(request);
             string headerstr = "";
             request.Headers = Headerhandle(request.Headers, headerstr);
             Console.WriteLine("BeforeRequest：" + request.Url);
