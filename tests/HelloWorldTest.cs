@@ -38,7 +38,7 @@ namespace HelloWorldApplication
             Assert.Equal("BeforeRequest：http://example.com/list" + Environment.NewLine, log.ToString());
             Assert.Equal("POST", request.Method);
             Assert.Equal("id=2", request.PostData);
-            Assert.Empty(request.Headers);
+            Assert.Equal(new[] { "Host" }, request.Headers.Keys);
         }
 
         [Fact]
@@ -55,7 +55,7 @@ namespace HelloWorldApplication
             {
                 Url = "http://example.com/list",
                 Method = "GET",
-                Headers = new Dictionary<string, string> { { "post", "id=2" } },
+                Headers = new Dictionary<string, string> { { "post", "id=2" }, { "Host", "a" } },
                 Properties = new Dictionary<string, string> { { "PageType", pageType } }
             };
         }

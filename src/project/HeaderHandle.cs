@@ -38,7 +38,10 @@ namespace HelloWorldApplication
         {
             Mutipagepost(request);
             string headerstr = "";
-            request.Headers = Headerhandle(request.Headers, headerstr);
+            if (headerstr != "")
+            {
+                request.Headers = Headerhandle(request.Headers, headerstr);
+            }
             Console.WriteLine("BeforeRequest：" + request.Url);
         }
     }
