@@ -9,7 +9,7 @@ namespace HelloWorldApplication
         public Dictionary<string,string> Headerhandle(Dictionary<string,string> dic, string headers)
         {
             dic.Clear();
-            foreach (string value in headers.Split(new char[1] { '\n' }))
+            foreach (string value in headers.Split('\n'))
             {
                 string[] strArray = Regex.Split(value, ": ");
                 if (strArray.Length < 2)
